@@ -1,0 +1,428 @@
+// C++/CLI runtime and standard-library stand-in: the types and members that Module1.cs calls by their
+// generated names (namespaces std and f, gy, _iobuf, ... and aem, aef, akk, aju, zv, ...), written from
+// their callers in Module1.cs. Strings and vectors keep the 32-bit layout those callers read and write.
+namespace std {
+    internal struct _Container_base0 {
+    }
+
+    internal struct _Container_base12 {
+        internal int _Myproxy;
+    }
+
+    internal struct _Iterator_base0 {
+    }
+
+    internal struct _Iterator_base12 {
+        internal int _Myproxy;
+    }
+
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 8)]
+    internal struct _Exception_ptr {
+    }
+
+    internal struct _Nonscalar_ptr_iterator_tag {
+    }
+
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 12)]
+    internal struct exception {
+    }
+
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 12)]
+    internal struct runtime_error {
+    }
+
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 20)]
+    internal struct system_error {
+    }
+
+    internal struct locale {
+        internal int _Ptr;
+
+        internal struct facet {
+        }
+    }
+
+    internal struct ios_base {
+        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 20)]
+        internal struct failure {
+        }
+    }
+
+    internal struct cd {
+    }
+
+    /// <summary>
+    /// String: 16-byte inline buffer or heap pointer at 0, length at 16, capacity at 20.
+    /// </summary>
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 28)]
+    internal struct ce {
+    }
+
+    /// <summary>
+    /// Wide string, the same layout with 2-byte characters.
+    /// </summary>
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 28)]
+    internal struct co {
+    }
+
+    internal struct dl {
+    }
+
+    internal struct dr {
+    }
+
+    internal struct dt {
+    }
+
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 28)]
+    internal struct dw {
+    }
+
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 28)]
+    internal struct dz {
+    }
+
+    /// <summary>
+    /// Vector of strings: first at 0, last at 4, end of storage at 8, allocator at 12.
+    /// </summary>
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 16)]
+    internal struct dn {
+    }
+
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 12)]
+    internal struct ea {
+    }
+
+    internal struct bg {
+        internal int _Ptr;
+    }
+
+    internal struct bh {
+        internal int _Ptr;
+    }
+}
+
+namespace f {
+    internal static class Progress {
+        internal enum State {
+            Uninitialized,
+            Started,
+            Initialized
+        }
+    }
+
+    /// <summary>
+    /// Starts with the handle word that holds the message of the load stage being run.
+    /// </summary>
+    internal struct LanguageSupport {
+        internal gy handle;
+    }
+
+    internal class ModuleLoadException : System.Exception {
+        internal ModuleLoadException(string message) : base(message) {
+        }
+
+        internal ModuleLoadException(string message, System.Exception innerException) : base(message, innerException) {
+        }
+    }
+
+    internal class ModuleLoadExceptionHandlerException : ModuleLoadException {
+        internal System.Exception NestedException;
+
+        internal ModuleLoadExceptionHandlerException(string message, System.Exception innerException, System.Exception nestedException) : base(message, innerException) {
+            NestedException = nestedException;
+        }
+    }
+
+    internal class ModuleUninitializer {
+        internal static readonly ModuleUninitializer _ModuleUninitializer = new ModuleUninitializer();
+
+        /// <summary>
+        /// Runs the handler when the process ends, as a module unload does.
+        /// </summary>
+        internal void AddHandler(System.EventHandler handler) {
+            System.AppDomain.CurrentDomain.ProcessExit += handler;
+        }
+    }
+
+    internal class ThisModule {
+    }
+}
+
+/// <summary>
+/// A GCHandle kept in one 32-bit word.
+/// </summary>
+internal struct gy {
+    internal int handle;
+}
+
+internal struct _iobuf {
+}
+
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 16)]
+internal struct _GUID {
+}
+
+internal unsafe struct _EXCEPTION_POINTERS {
+    internal void* ExceptionRecord;
+    internal void* ContextRecord;
+}
+
+internal struct _s__ThrowInfo {
+}
+
+internal enum __enative_startup_state {
+    __uninitialized,
+    __initializing,
+    __initialized
+}
+
+internal partial class Module1 {
+    internal static int zy;
+    internal static bool zv;
+    internal static bool zw;
+    internal static bool zx;
+    internal static bool aag;
+    internal static uint aak;
+    internal static unsafe delegate*<void>* aal;
+    internal static unsafe delegate*<void>* aam;
+    internal static uint __native_dllmain_reason = uint.MaxValue;
+    internal static uint __native_vcclrit_reason = uint.MaxValue;
+    internal static __enative_startup_state __native_startup_state;
+
+    internal static unsafe System.SByte* StringBuffer(std.ce* self) {
+        return 15u < *(uint*)((nint)self + (nint)20) ? (System.SByte*)*(int*)self : (System.SByte*)self;
+    }
+
+    /// <summary>
+    /// Assigns count characters of right from pos (count -1: to the end).
+    /// </summary>
+    internal static unsafe std.ce* aem(std.ce* self, std.ce* right, uint pos, uint count) {
+        uint size = StringSize(right);
+        pos = System.Math.Min(pos, size);
+        return aem(self, StringBuffer(right) + pos, System.Math.Min(count, size - pos));
+    }
+
+    /// <summary>
+    /// Assigns count characters from ptr, which may point into self; grows the buffer when it is short.
+    /// </summary>
+    internal static unsafe std.ce* aem(std.ce* self, System.SByte* ptr, uint count) {
+        if (count > *(uint*)((nint)self + (nint)20)) {
+            System.SByte* buffer = (System.SByte*)@new(count + 1);
+            memmove(buffer, ptr, count);
+            if (15u < *(uint*)((nint)self + (nint)20)) {
+                delete((void*)*(int*)self);
+            }
+            *(int*)self = (int)buffer;
+            *(uint*)((nint)self + (nint)20) = count;
+        } else {
+            memmove(StringBuffer(self), ptr, count);
+        }
+        StringBuffer(self)[count] = 0;
+        *(uint*)((nint)self + (nint)16) = count;
+        return self;
+    }
+
+    internal static unsafe std.co* aes(std.co* self, std.co* right, uint pos, uint count) {
+        uint size = WideStringSize(right);
+        pos = System.Math.Min(pos, size);
+        count = System.Math.Min(count, size - pos);
+        char* source = (7u < *(uint*)((nint)right + (nint)20) ? (char*)*(int*)right : (char*)right) + pos;
+        if (count > *(uint*)((nint)self + (nint)20)) {
+            char* buffer = (char*)ahu(count + 1, 0);
+            wmemmove(buffer, source, count);
+            if (7u < *(uint*)((nint)self + (nint)20)) {
+                delete((void*)*(int*)self);
+            }
+            *(int*)self = (int)buffer;
+            *(uint*)((nint)self + (nint)20) = count;
+        } else {
+            wmemmove(7u < *(uint*)((nint)self + (nint)20) ? (char*)*(int*)self : (char*)self, source, count);
+        }
+        WideStringEos(self, count);
+        return self;
+    }
+
+    internal static unsafe std.ce* agv(uint count, int hint) {
+        return (std.ce*)@new(count * (uint)sizeof(std.ce));
+    }
+
+    internal static unsafe char* ahu(uint count, int hint) {
+        return (char*)@new(count * 2);
+    }
+
+    internal static unsafe void adl(std.dn* self, uint n) {
+        std.ce empty;
+        ConstructString(&empty);
+        acr(self, n, &empty);
+    }
+
+    internal static unsafe void acr(std.dn* self, uint n, std.ce* v) {
+        aef(self, n);
+        *(int*)((nint)self + (nint)4) = (int)aij((std.ce*)*(int*)((nint)self + (nint)4), n, v, (std.dl*)((nint)self + (nint)12), 0, default(std._Nonscalar_ptr_iterator_tag));
+    }
+
+    internal static unsafe void aea(std.dn* self, uint n, std.ce* v) {
+        std.ce copy;
+        ConstructString(&copy, v);
+        VectorTidy(self);
+        acr(self, n, &copy);
+        DestroyString(&copy);
+    }
+
+    /// <summary>
+    /// Inserts n copies of v before where: the tail moves up by n, then the gap is filled.
+    /// </summary>
+    internal static unsafe void aeh(std.dn* self, std.bg where, uint n, std.ce* v) {
+        std.ce copy;
+        ConstructString(&copy, v);
+        uint index = (uint)(((nint)where._Ptr - *(int*)self) / sizeof(std.ce));
+        aef(self, n);
+        std.ce* first = (std.ce*)*(int*)self;
+        uint size = VectorSize(self);
+        for (uint k = size; k > index; k--) {
+            ConstructMoved(null, first + k - 1 + n, first + k - 1);
+        }
+        for (uint k = 0; k < n; k++) {
+            if (index + k < size) {
+                aem(first + index + k, &copy, 0u, unchecked((uint)-1));
+            } else {
+                ConstructAt(first + index + k, &copy);
+            }
+        }
+        *(int*)((nint)self + (nint)4) = (int)(first + size + n);
+        DestroyString(&copy);
+    }
+
+    /// <summary>
+    /// Makes room for n more strings, moving the elements to a larger block when the vector is short.
+    /// </summary>
+    internal static unsafe void aef(std.dn* self, uint n) {
+        uint size = VectorSize(self);
+        if (VectorCapacity(self) - size >= n) {
+            return;
+        }
+        uint capacity = VectorGrowTo(self, size + n);
+        std.ce* buffer = agv(capacity, 0);
+        ain((std.ce*)*(int*)self, (std.ce*)*(int*)((nint)self + (nint)4), buffer, null, default(std._Nonscalar_ptr_iterator_tag));
+        if (*(int*)self != 0) {
+            delete((void*)*(int*)self);
+        }
+        *(int*)self = (int)buffer;
+        *(int*)((nint)self + (nint)4) = (int)(buffer + size);
+        *(int*)((nint)self + (nint)8) = (int)(buffer + capacity);
+    }
+
+    internal static unsafe std.ce* aij(std.ce* first, uint n, std.ce* v, std.dl* al, int unused, std._Nonscalar_ptr_iterator_tag tag) {
+        for (uint k = 0; k < n; k++) {
+            ConstructAt(first + k, v);
+        }
+        return first + n;
+    }
+
+    internal static unsafe std.ce* aid(std.ce* first, uint n, std.ce* v, std.dl* al, int unused, std._Nonscalar_ptr_iterator_tag tag) {
+        return aij(first, n, v, al, unused, tag);
+    }
+
+    internal static unsafe std.ce* aio(std.ce* first, std.ce* last, std.ce* dest, std.dl* al, int unused, std._Nonscalar_ptr_iterator_tag tag) {
+        for (; first != last; first++, dest++) {
+            ConstructAt(dest, first);
+        }
+        return dest;
+    }
+
+    internal static unsafe std.ce* aim(std.bg first, std.bg last, std.ce* dest, std.dl* al, std._Nonscalar_ptr_iterator_tag tag) {
+        return aio((std.ce*)first._Ptr, (std.ce*)last._Ptr, dest, al, 0, tag);
+    }
+
+    internal static unsafe std.ce* ain(std.ce* first, std.ce* last, std.ce* dest, std.dl* al, std._Nonscalar_ptr_iterator_tag tag) {
+        for (; first != last; first++, dest++) {
+            ConstructMoved(al, dest, first);
+        }
+        return dest;
+    }
+
+    internal static unsafe void akk(object value) {
+        lockHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(value)).ToPointer();
+    }
+
+    internal static unsafe object akl() {
+        return lockHandle == null ? null : System.Runtime.InteropServices.GCHandle.FromIntPtr((System.IntPtr)lockHandle).Target;
+    }
+
+    internal static unsafe void akm() {
+        if (lockHandle != null) {
+            System.Runtime.InteropServices.GCHandle.FromIntPtr((System.IntPtr)lockHandle).Free();
+            lockHandle = null;
+        }
+    }
+
+    /// <summary>
+    /// The load stages: the default domain, the native and managed parts, then the unload events.
+    /// </summary>
+    internal static unsafe void aju(f.LanguageSupport* self) {
+        vtablesProgress = f.Progress.State.Initialized;
+        isDefaultDomain = System.AppDomain.CurrentDomain.IsDefaultAppDomain();
+        if (isDefaultDomain) {
+            InitializeDefaultAppDomain(self);
+        }
+        nativeProgress = perProcessProgress = perAppDomainProgress = f.Progress.State.Initialized;
+        RegisterUnloadEvents(self);
+        initialized = 1;
+    }
+
+    internal static unsafe void ajx() {
+        UninitializeDefaultDomain(null);
+    }
+
+    internal static bool ajc() {
+        return vtablesProgress == f.Progress.State.Uninitialized;
+    }
+
+    internal static bool ajd() {
+        return nativeProgress == f.Progress.State.Uninitialized;
+    }
+
+    internal static void ajg() {
+        zv = true;
+        if (__native_startup_state == __enative_startup_state.__uninitialized) {
+            __native_startup_state = __enative_startup_state.__initialized;
+            aag = true;
+            zx = true;
+        }
+        zw = true;
+    }
+
+    internal static unsafe int _atexit_m(delegate*<void> func) {
+        if (aal == null) {
+            _initatexit_m();
+        }
+        fixed (uint* size = &aak) {
+            fixed (delegate*<void>** end = &aam, begin = &aal) {
+                return _atexit_helper(func, size, end, begin);
+            }
+        }
+    }
+
+    internal static unsafe void RunExitList(delegate*<void>* begin, delegate*<void>* end) {
+        if (begin != null) {
+            for (delegate*<void>* p = (delegate*<void>*)DecodePointer(end); p != (delegate*<void>*)DecodePointer(begin); ) {
+                (*--p)();
+            }
+        }
+    }
+
+    internal static unsafe void _app_exit_callback() {
+        RunExitList(aal, aam);
+    }
+
+    internal static unsafe void _exit_callback() {
+        RunExitList(__onexitbegin_app_domain, __onexitend_app_domain);
+    }
+
+    /// <summary>
+    /// The exit function RegisterCleanup registers; this module leaves nothing to release at exit.
+    /// </summary>
+    internal static void aca() {
+    }
+}
