@@ -85,6 +85,62 @@ internal partial class Module1 {
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
     internal extern static void glutMainLoop();
 
+    [System.Runtime.InteropServices.DllImport("glut", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal extern unsafe static void glutInit(int* p0, System.SByte** p1);
+
+    [System.Runtime.InteropServices.DllImport("glut", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal extern unsafe static int glutCreateWindow(System.SByte* p0);
+
+    [System.Runtime.InteropServices.DllImport("glut", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal extern static void glutDisplayFunc(System.Action p0);
+
+    [System.Runtime.InteropServices.DllImport("glut", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal extern static void glutReshapeFunc(GlutPointCallback p0);
+
+    [System.Runtime.InteropServices.DllImport("glut", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal extern static void glutKeyboardFunc(GlutKeyCallback p0);
+
+    [System.Runtime.InteropServices.DllImport("glut", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal extern static void glutMouseFunc(GlutMouseCallback p0);
+
+    [System.Runtime.InteropServices.DllImport("glut", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal extern static void glutMotionFunc(GlutPointCallback p0);
+
+    [System.Runtime.InteropServices.DllImport("glut", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal extern static void glutIdleFunc(System.Action p0);
+
+    [System.Runtime.InteropServices.DllImport("glut", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal extern static int glutCreateMenu(GlutIntCallback p0);
+
+    [System.Runtime.InteropServices.DllImport("glut", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal extern unsafe static void glutAddMenuEntry(System.SByte* p0, int p1);
+
+    [System.Runtime.InteropServices.DllImport("glut", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal extern static void glutAttachMenu(int p0);
+
+    [System.Runtime.InteropServices.DllImport("GL", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal extern static void glMatrixMode(uint p0);
+
+    [System.Runtime.InteropServices.DllImport("GL", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal extern static void glFrustum(double p0, double p1, double p2, double p3, double p4, double p5);
+
+    [System.Runtime.InteropServices.DllImport("GL", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal extern static void glRotatef(float p0, float p1, float p2, float p3);
+
     [System.Runtime.InteropServices.DllImport("glui")]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
     internal extern unsafe static GLUI_Translation* ConstructTranslation(GLUI_Translation* p0, GLUI_Node* p1, System.SByte* p2, int p3, float* p4, int p5, GLUI_CB p6);
