@@ -103,6 +103,7 @@ internal partial class Module1 {
         glEnable(2929u);
         glEnable(2977u);
         BuildMesh();
+        CreateControls();
         glutIdleFunc(idleCallback);
     }
 
@@ -177,13 +178,14 @@ internal partial class Module1 {
         }
     }
 
-    internal static void myGlutDisplay() {
+    internal static unsafe void myGlutDisplay() {
         glClearColor(0.9f, 0.92f, 0.95f, 1f);
         // GL_COLOR_BUFFER_BIT | GL_DEPTH_BUFFER_BIT, then GL_MODELVIEW
         glClear(16640u);
         glMatrixMode(5888u);
         glLoadIdentity();
-        glTranslatef(0f, 0f, -4f);
+        glTranslatef(0f, 0f, zoom - 4f);
+        glMultMatrixf(viewRotate);
         glRotatef(rotationX, 1f, 0f, 0f);
         glRotatef(rotationY, 0f, 1f, 0f);
         // The dome's height runs along z; turn it upright, centred on the view.
@@ -196,12 +198,14 @@ internal partial class Module1 {
         glutSwapBuffers();
     }
 
-    internal static void myGlutReshape(int x, int y) {
-        glViewport(0, 0, x, y);
+    internal static unsafe void myGlutReshape(int x, int y) {
+        int left, bottom, width, tall;
+        GetViewportArea(GLUI_Master, &left, &bottom, &width, &tall);
+        glViewport(left, bottom, width, tall);
         // GL_PROJECTION
         glMatrixMode(5889u);
         glLoadIdentity();
-        double aspect = (double)x / System.Math.Max(y, 1);
+        double aspect = (double)width / System.Math.Max(tall, 1);
         glFrustum(-0.4 * aspect, 0.4 * aspect, -0.4, 0.4, 1, 20);
         glutPostRedisplay();
     }

@@ -108,8 +108,9 @@ static void row_text(Control *c, int row, char *s, size_t n) {
         break;
     case EDITTEXT: snprintf(s, n, "%s: %s%s", c->name, (char *)c->live, c->glui->focus == c ? "_" : ""); break;
     case RADIOGROUP:
-        k = *(int *)c->live;
-        snprintf(s, n, "%s: %s", c->name, k >= 0 && k < c->count ? c->items[k] : "");
+        s[0] = 0;
+        for (k = 0; k < c->count; k++)
+            snprintf(s + strlen(s), n - strlen(s), "%s %s  ", k == *(int *)c->live ? "(o)" : "( )", c->items[k]);
         break;
     case ROTATION: snprintf(s, n, "%s: turn", c->name); break;
     case TRANSLATION: snprintf(s, n, "%s: %.2f", c->name, *(float *)c->live); break;
