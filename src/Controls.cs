@@ -35,6 +35,12 @@ internal partial class Module1 {
         case ShrinkTypeId:
             shrinkParam = Shrinks[shrinkType].Parameter;
             break;
+        case SaveId:
+            SaveDome();
+            return;
+        case LoadId:
+            LoadDome(GetCurrentFile(browser));
+            return;
         case QuitId:
             exit(0);
             break;
@@ -127,6 +133,15 @@ internal partial class Module1 {
         SetTranslationSpeed(ConstructTranslation(New<GLUI_Translation>(), panel, CString("Zoom"), 3, Live(ref zoom), DomeId, none), 0.1f);
 
         ConstructColumn(New<GLUI_Column>(), (GLUI_Node*)glui, 1);
+        panel = (GLUI_Node*)ConstructPanel(New<GLUI_Panel>(), (GLUI_Node*)glui, CString("File"), 1);
+        fileName = New<e.ed>();
+        CopyText(fileName, CString(""));
+        // GLUI_EDITTEXT_TEXT
+        SetControlWidth((GLUI_Control*)ConstructEditText(New<GLUI_EditText>(), panel, CString("Name"), 3, fileName, DomeId, none), 180);
+        ConstructButton(New<GLUI_Button>(), panel, CString("Save"), SaveId, domeCallback);
+        browser = ConstructFileBrowser(New<GLUI_FileBrowser>(), panel, CString("Load"), 0, LoadId, domeCallback);
+        SetAllowChangeDirectory(browser, 0);
+        ReadFileBrowserDirectory(browser, CString("."));
         GLUI_Button* quit = ConstructButton(New<GLUI_Button>(), (GLUI_Node*)glui, CString("Quit"), QuitId, domeCallback);
         // GLUI_ALIGN_CENTER
         SetControlAlignment((GLUI_Control*)quit, 1);

@@ -87,4 +87,11 @@ internal partial class Module1 {
     /// The library's one master object, exported by the stand-in; it keeps the list of GLUI windows.
     /// </summary>
     internal static unsafe GLUI_Master_Object* GLUI_Master = (GLUI_Master_Object*)System.Runtime.InteropServices.NativeLibrary.GetExport(System.Runtime.InteropServices.NativeLibrary.Load("glui", typeof(Module1).Assembly, null), "GLUI_Master");
+
+    /// <summary>
+    /// The file last picked in the browser, which the stand-in keeps at byte offset 1024 of the object.
+    /// </summary>
+    internal static unsafe System.SByte* GetCurrentFile(GLUI_FileBrowser* self) {
+        return (System.SByte*)((nint)self + (nint)1024);
+    }
 }
