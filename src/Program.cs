@@ -17,6 +17,8 @@ internal partial class Module1 {
     internal static unsafe GLUI* glMessage;
 
     // The dome's parameters: indices into the catalogue's tables and the values the functions take.
+    // It starts as a Star of 5 lobes, depth 1, slope Sinus 1, height 1, window Cathedral, 1 repeat,
+    // depth 0.25, shrink off.
     internal static int baseType = 7;
     internal static int lobes = 5;
     internal static float depth = 1f;

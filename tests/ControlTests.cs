@@ -3,17 +3,9 @@
 public unsafe class ControlTests {
     public ControlTests() {
         Started.Ensure();
-        Module1.baseType = Started.Index(Module1.Bases, "Circle");
-        Module1.slopeType = Started.Index(Module1.Slopes, "Straight");
-        Module1.slopeParam = 1f;
+        Started.Plain();
         Module1.windowType = Started.Index(Module1.Windows, "None");
         Module1.windowDepth = 0.5f;
-        Module1.lobes = 5;
-        Module1.repeats = 1;
-        Module1.shrink = 0;
-        Module1.height = 1f;
-        Module1.sides = 10;
-        Module1.rings = 4;
         Module1.control_cb(Module1.DomeId);
     }
 
@@ -28,8 +20,8 @@ public unsafe class ControlTests {
         Module1.baseType = Started.Index(Module1.Bases, "Gear");
         Module1.control_cb(Module1.BaseId);
         Xunit.Assert.Equal(1f, Module1.depth);
-        for (int i = 0; i <= 10; i++) {
-            double u = 2 * System.Math.PI * i / 10;
+        for (int i = 0; i <= 12; i++) {
+            double u = 2 * System.Math.PI * i / 12;
             Xunit.Assert.Equal(Module1.BaseGear_X(u, 5, 1), Module1.MeshPoint(i, 4)->x, 5);
             Xunit.Assert.Equal(Module1.BaseGear_Y(u, 5, 1), Module1.MeshPoint(i, 4)->y, 5);
         }
@@ -44,8 +36,8 @@ public unsafe class ControlTests {
         Module1.windowType = Started.Index(Module1.Windows, "Sinus");
         Module1.control_cb(Module1.WindowId);
         Xunit.Assert.Equal(1, Module1.repeats);
-        for (int i = 0; i <= 10; i++) {
-            Xunit.Assert.Equal(0.5 * Module1.WindowSinus(2 * System.Math.PI * i / 10, 5, 1), Module1.MeshPoint(i, 4)->z, 5);
+        for (int i = 0; i <= 12; i++) {
+            Xunit.Assert.Equal(0.5 * Module1.WindowSinus(2 * System.Math.PI * i / 12, 5, 1), Module1.MeshPoint(i, 4)->z, 5);
         }
     }
 
@@ -57,7 +49,7 @@ public unsafe class ControlTests {
         Module1.shrinkParam = 1f;
         Module1.shrink = 1;
         Module1.control_cb(Module1.DomeId);
-        double u = 2 * System.Math.PI * 3 / 10;
+        double u = 2 * System.Math.PI * 3 / 12;
         double b = Module1.ShrinkLinear(0.5, 1);
         Xunit.Assert.Equal(Module1.BaseStar_X(u, 5, b) * 0.5, Module1.MeshPoint(3, 2)->x, 5);
         Xunit.Assert.Equal(Module1.BaseStar_Y(u, 5, b) * 0.5, Module1.MeshPoint(3, 2)->y, 5);

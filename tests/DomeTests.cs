@@ -2,17 +2,8 @@
 public unsafe class DomeTests {
     public DomeTests() {
         Started.Ensure();
-        Module1.baseType = Started.Index(Module1.Bases, "Circle");
-        Module1.slopeType = Started.Index(Module1.Slopes, "Straight");
-        Module1.slopeParam = 1f;
-        Module1.windowType = Started.Index(Module1.Windows, "Cathedral");
-        Module1.windowDepth = 0f;
-        Module1.lobes = 5;
-        Module1.repeats = 1;
-        Module1.shrink = 0;
+        Started.Plain();
         Module1.height = 2f;
-        Module1.sides = 12;
-        Module1.rings = 4;
     }
 
     [Xunit.Fact]
