@@ -3105,9 +3105,9 @@ internal partial class Module1 {
                         }
                         *__pexit_list_size = (currentlistsize + _delta);
                     } catch (System.OutOfMemoryException) {
-                        // If the bigger request fails, a second try adds room for only 2 entries,
-                        // while the recorded size grows by 4.
-                        System.IntPtr newSize = new System.IntPtr(*__pexit_list_size * 4 + 8);
+                        // If the bigger request fails, a second try adds room for 4 entries, and
+                        // the recorded size grows by 4.
+                        System.IntPtr newSize = new System.IntPtr(*__pexit_list_size * 4 + 16);
                         System.IntPtr oldPointer = new System.IntPtr((void*)_onexitbegin);
                         System.IntPtr resized = System.Runtime.InteropServices.Marshal.ReAllocHGlobal(oldPointer, newSize);
                         _onexitend = ((delegate*<void>*) ((nint) resized.ToPointer() - (nint) _onexitbegin + (nint) _onexitend));
