@@ -1416,9 +1416,9 @@ internal partial class Module1 {
     /// is written before the later ones read the inputs again.
     /// </summary>
     internal static unsafe void CrossProduct(GLpoint* V, GLpoint* W, GLpoint* Resultat) {
-        *(float*)Resultat = (float)(((double)*(float*)((nint)V + (nint)4) * (double)*(float*)((nint)W + (nint)8)) - (double)*(float*)((nint)V + (nint)8) * (double)*(float*)((nint)W + (nint)4));
-        *(float*)((nint)Resultat + (nint)4) = (float)((double)*(float*)((nint)V + (nint)8) * (double)*(float*)W - (double)*(float*)V * (double)*(float*)((nint)W + (nint)8));
-        *(float*)((nint)Resultat + (nint)8) = (float)((double)*(float*)V * (double)*(float*)((nint)W + (nint)4) - (double)*(float*)W * (double)*(float*)((nint)V + (nint)4));
+        Resultat->x = (float)((double)V->y * W->z - (double)V->z * W->y);
+        Resultat->y = (float)((double)V->z * W->x - (double)V->x * W->z);
+        Resultat->z = (float)((double)V->x * W->y - (double)W->x * V->y);
     }
 
     /// <summary>
@@ -1485,8 +1485,8 @@ internal partial class Module1 {
     internal static void myGlutMotion(int x, int y) {
         // Vertical mouse movement turns about the X axis and horizontal movement about the Y axis,
         // at one degree per pixel.
-        rotationX = (float)((double)((float)(y - last_y)) + (double)rotationX);
-        rotationY = (float)((double)((float)(x - last_x)) + (double)rotationY);
+        rotationX += y - last_y;
+        rotationY += x - last_x;
         // The anchor moves on every motion event, so rotation adds the increments since the last
         // event and does not jump.
         last_x = x;
