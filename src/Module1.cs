@@ -1401,7 +1401,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void RegisterCleanup() {
-        _atexit_m((delegate*<void>)(&aca));
+        _atexit_m((delegate*<void>)(&CleanupAtExit));
     }
 
     internal static unsafe void ProcessMessage(int Control) {
@@ -3139,9 +3139,9 @@ internal partial class Module1 {
             // 128 bytes hold 32 four-byte function pointers, which matches the size of 32 set
             // below. The begin and end pointers start equal, so the list starts empty.
             System.IntPtr newMem = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
-            aal = ((delegate*<void>*) EncodePointer(newMem.ToPointer()));
-            aam = aal;
-            aak = 32;
+            __onexitbegin_m = ((delegate*<void>*) EncodePointer(newMem.ToPointer()));
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size_m = 32;
             result = 1;
         }
         return result;

@@ -183,9 +183,9 @@ internal partial class Module1 {
     internal static bool zw;
     internal static bool zx;
     internal static bool aag;
-    internal static uint aak;
-    internal static unsafe delegate*<void>* aal;
-    internal static unsafe delegate*<void>* aam;
+    internal static uint __exit_list_size_m;
+    internal static unsafe delegate*<void>* __onexitbegin_m;
+    internal static unsafe delegate*<void>* __onexitend_m;
     internal static uint __native_dllmain_reason = uint.MaxValue;
     internal static uint __native_vcclrit_reason = uint.MaxValue;
     internal static __enative_startup_state __native_startup_state;
@@ -394,11 +394,11 @@ internal partial class Module1 {
     }
 
     internal static unsafe int _atexit_m(delegate*<void> func) {
-        if (aal == null) {
+        if (__onexitbegin_m == null) {
             _initatexit_m();
         }
-        fixed (uint* size = &aak) {
-            fixed (delegate*<void>** end = &aam, begin = &aal) {
+        fixed (uint* size = &__exit_list_size_m) {
+            fixed (delegate*<void>** end = &__onexitend_m, begin = &__onexitbegin_m) {
                 return _atexit_helper(func, size, end, begin);
             }
         }
@@ -413,7 +413,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void _app_exit_callback() {
-        RunExitList(aal, aam);
+        RunExitList(__onexitbegin_m, __onexitend_m);
     }
 
     internal static unsafe void _exit_callback() {
@@ -423,6 +423,6 @@ internal partial class Module1 {
     /// <summary>
     /// The exit function RegisterCleanup registers; this module leaves nothing to release at exit.
     /// </summary>
-    internal static void aca() {
+    internal static void CleanupAtExit() {
     }
 }
