@@ -2790,9 +2790,10 @@ internal partial class Module1 {
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool NeedsInitialization() {
         int result;
-        // Initialisation is needed if the first check holds and zv is not set yet, or if the
-        // second check holds, zx is not set and native startup has not begun.
-        if (((ajc() && !(zv)) || (ajd() && !(zx) && __native_startup_state == __enative_startup_state.__uninitialized))) {
+        // Initialisation is needed if the first check holds and defaultDomainInitialized is not
+        // set yet, or if the second check holds, nativeInitialized is not set and native startup
+        // has not begun.
+        if (((VtablesUninitialized() && !(defaultDomainInitialized)) || (NativeUninitialized() && !(nativeInitialized) && __native_startup_state == __enative_startup_state.__uninitialized))) {
             result = 1;
         } else {
             result = 0;
@@ -2801,7 +2802,7 @@ internal partial class Module1 {
     }
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsStarted() {
-        return zw;
+        return started;
     }
 
     internal static void ResetInitialized() {
@@ -2834,7 +2835,7 @@ internal partial class Module1 {
     [System.Security.SecurityCritical()]
     internal static unsafe void InitializeDefaultAppDomain(f.LanguageSupport* self) {
         SetHandleTarget(((gy*) self), "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        ajg();
+        StartDefaultDomain();
     }
     [System.Security.SecurityCritical()]
     [System.Diagnostics.DebuggerStepThrough()]
@@ -2850,15 +2851,15 @@ internal partial class Module1 {
     [System.Security.SecurityCritical()]
     internal static unsafe int UninitializeDefaultDomain(void* cookie) {
         _exit_callback();
-        zv = false;
+        defaultDomainInitialized = false;
         // _cexit runs only if the flag says it was set up here, and the startup state goes back to
         // uninitialised so a later load can start again.
-        if ((aag)) {
+        if ((nativeStartedHere)) {
             _cexit();
             __native_startup_state = __enative_startup_state.__uninitialized;
-            aag = false;
+            nativeStartedHere = false;
         }
-        zx = false;
+        nativeInitialized = false;
         return 0;
     }
     [System.Security.SecurityCritical()]
@@ -2870,10 +2871,10 @@ internal partial class Module1 {
         if (((initialized != 0) && (System.Threading.Interlocked.Exchange(ref uninitialized, 1) == 0))) {
             // Only the last reference (count reaching 0) runs the final cleanup, and it runs after
             // the exit callbacks.
-            bool old_ref_count_is_zero = System.Threading.Interlocked.Decrement(ref zy) == 0;
+            bool old_ref_count_is_zero = System.Threading.Interlocked.Decrement(ref threadCount) == 0;
             _app_exit_callback();
             if ((old_ref_count_is_zero)) {
-                ajx();
+                FinalCleanup();
             }
         }
     }
@@ -2882,10 +2883,10 @@ internal partial class Module1 {
     [System.Diagnostics.DebuggerStepThrough()]
     internal static unsafe void CleanupAfterFailure(f.LanguageSupport* self, System.Exception innerException) {
         try {
-            bool old_ref_count_is_zero = System.Threading.Interlocked.Decrement(ref zy) == 0;
+            bool old_ref_count_is_zero = System.Threading.Interlocked.Decrement(ref threadCount) == 0;
             RunAppExitCallback();
             if ((old_ref_count_is_zero)) {
-                ajx();
+                FinalCleanup();
             }
         } catch (System.Exception ex) {
             ThrowNestedModuleLoadException(innerException, ex);
@@ -2916,10 +2917,10 @@ internal partial class Module1 {
             // relies on the two matching.
             try {
             } finally {
-                System.Threading.Interlocked.Increment(ref zy);
+                System.Threading.Interlocked.Increment(ref threadCount);
                 incremented_thread_count = true;
             }
-            aju(self);
+            RunLoadStages(self);
         } catch (System.Exception ex) {
             // The count is given back only if it was actually raised. The original exception
             // becomes the inner exception of the load failure.

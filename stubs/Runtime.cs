@@ -1,5 +1,5 @@
 // C++/CLI runtime and standard-library stand-in: the types and members that Module1.cs calls by their
-// generated names (namespaces std and f, gy, _iobuf, ... and aem, aef, akk, aju, zv, ...), written from
+// generated names (namespaces std and f, gy, _iobuf, ... and aem, aef, akk, RunLoadStages, defaultDomainInitialized, ...), written from
 // their callers in Module1.cs. Strings and vectors keep the 32-bit layout those callers read and write.
 namespace std {
     internal struct _Container_base0 {
@@ -178,11 +178,11 @@ internal enum __enative_startup_state {
 }
 
 internal partial class Module1 {
-    internal static int zy;
-    internal static bool zv;
-    internal static bool zw;
-    internal static bool zx;
-    internal static bool aag;
+    internal static int threadCount;
+    internal static bool defaultDomainInitialized;
+    internal static bool started;
+    internal static bool nativeInitialized;
+    internal static bool nativeStartedHere;
     internal static uint __exit_list_size_m;
     internal static unsafe delegate*<void>* __onexitbegin_m;
     internal static unsafe delegate*<void>* __onexitend_m;
@@ -360,7 +360,7 @@ internal partial class Module1 {
     /// <summary>
     /// The load stages: the default domain, the native and managed parts, then the unload events.
     /// </summary>
-    internal static unsafe void aju(f.LanguageSupport* self) {
+    internal static unsafe void RunLoadStages(f.LanguageSupport* self) {
         vtablesProgress = f.Progress.State.Initialized;
         isDefaultDomain = System.AppDomain.CurrentDomain.IsDefaultAppDomain();
         if (isDefaultDomain) {
@@ -371,26 +371,26 @@ internal partial class Module1 {
         initialized = 1;
     }
 
-    internal static unsafe void ajx() {
+    internal static unsafe void FinalCleanup() {
         UninitializeDefaultDomain(null);
     }
 
-    internal static bool ajc() {
+    internal static bool VtablesUninitialized() {
         return vtablesProgress == f.Progress.State.Uninitialized;
     }
 
-    internal static bool ajd() {
+    internal static bool NativeUninitialized() {
         return nativeProgress == f.Progress.State.Uninitialized;
     }
 
-    internal static void ajg() {
-        zv = true;
+    internal static void StartDefaultDomain() {
+        defaultDomainInitialized = true;
         if (__native_startup_state == __enative_startup_state.__uninitialized) {
             __native_startup_state = __enative_startup_state.__initialized;
-            aag = true;
-            zx = true;
+            nativeStartedHere = true;
+            nativeInitialized = true;
         }
-        zw = true;
+        started = true;
     }
 
     internal static unsafe int _atexit_m(delegate*<void> func) {
