@@ -2976,14 +2976,14 @@ internal partial class Module1 {
     [System.Diagnostics.DebuggerStepThrough()]
     internal static unsafe void SetLockObject(object value) {
         lockHandle = null;
-        akk(value);
+        KeepLockObject(value);
     }
     [System.Security.SecuritySafeCritical()]
     [System.Diagnostics.DebuggerStepThrough()]
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool HasLock() {
         int result;
-        if ((akl() == null)) {
+        if ((GetLockObject() == null)) {
             result = 0;
         } else {
             result = 1;
@@ -2997,7 +2997,7 @@ internal partial class Module1 {
         // point.
         if (!(HasLock())) {
             lockHandle = null;
-            akk(new object());
+            KeepLockObject(new object());
             lockRefCount = 0;
         }
         lockRefCount = (lockRefCount + 1);
@@ -3009,18 +3009,18 @@ internal partial class Module1 {
         // release.
         lockRefCount = (lockRefCount - 1);
         if ((lockRefCount == 0)) {
-            akm();
+            ReleaseLockObject();
         }
     }
     [System.Security.SecurityCritical()]
     [System.Diagnostics.DebuggerStepThrough()]
     internal static void EnterLock() {
-        System.Threading.Monitor.Enter(akl());
+        System.Threading.Monitor.Enter(GetLockObject());
     }
     [System.Security.SecurityCritical()]
     [System.Diagnostics.DebuggerStepThrough()]
     internal static void ExitLock() {
-        System.Threading.Monitor.Exit(akl());
+        System.Threading.Monitor.Exit(GetLockObject());
     }
     [System.Security.SecurityCritical()]
     [System.Diagnostics.DebuggerStepThrough()]
@@ -3030,7 +3030,7 @@ internal partial class Module1 {
         // TryExitLock is owed.
         bool ret = false;
         if ((HasLock())) {
-            System.Threading.Monitor.Enter(akl());
+            System.Threading.Monitor.Enter(GetLockObject());
             ret = true;
         }
         return ret;
@@ -3041,7 +3041,7 @@ internal partial class Module1 {
     internal static bool TryExitLock() {
         bool ret = false;
         if ((HasLock())) {
-            System.Threading.Monitor.Exit(akl());
+            System.Threading.Monitor.Exit(GetLockObject());
             ret = true;
         }
         return ret;
@@ -3058,7 +3058,7 @@ internal partial class Module1 {
     internal static void TerminateLock() {
         lockRefCount = (lockRefCount - 1);
         if ((lockRefCount == 0)) {
-            akm();
+            ReleaseLockObject();
         }
     }
     [System.Security.SecurityCritical()]

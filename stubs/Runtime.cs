@@ -1,5 +1,5 @@
 // C++/CLI runtime and standard-library stand-in: the types and members that Module1.cs calls by their
-// generated names (namespaces std and f, gy, _iobuf, ... and aem, aef, akk, RunLoadStages, defaultDomainInitialized, ...), written from
+// generated names (namespaces std and f, gy, _iobuf, ... and aem, aef, KeepLockObject, RunLoadStages, defaultDomainInitialized, ...), written from
 // their callers in Module1.cs. Strings and vectors keep the 32-bit layout those callers read and write.
 namespace std {
     internal struct _Container_base0 {
@@ -342,15 +342,15 @@ internal partial class Module1 {
         return dest;
     }
 
-    internal static unsafe void akk(object value) {
+    internal static unsafe void KeepLockObject(object value) {
         lockHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(value)).ToPointer();
     }
 
-    internal static unsafe object akl() {
+    internal static unsafe object GetLockObject() {
         return lockHandle == null ? null : System.Runtime.InteropServices.GCHandle.FromIntPtr((System.IntPtr)lockHandle).Target;
     }
 
-    internal static unsafe void akm() {
+    internal static unsafe void ReleaseLockObject() {
         if (lockHandle != null) {
             System.Runtime.InteropServices.GCHandle.FromIntPtr((System.IntPtr)lockHandle).Free();
             lockHandle = null;
