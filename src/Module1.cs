@@ -1565,7 +1565,7 @@ internal partial class Module1 {
             } while (*_Ptr1 != 0);
         }
         int _Count = (int)(_Ptr1 - _Ptr);
-        return aem(self, _Ptr, (uint)_Count);
+        return AssignString(self, _Ptr, (uint)_Count);
     }
 
     internal static unsafe uint StringSize(std.ce* self) {
@@ -1581,7 +1581,7 @@ internal partial class Module1 {
         *(int*)((nint)self + (nint)16) = 0;
         *(short*)self = 0;
         // Copies from position 0 with the maximum count, which takes the whole source.
-        aes(self, _Right, 0u, unchecked((uint)-1));
+        AssignWideString(self, _Right, 0u, unchecked((uint)-1));
         return self;
     }
 
@@ -1624,11 +1624,11 @@ internal partial class Module1 {
     }
 
     internal static unsafe std.ce* Allocate(std.dl* self, uint _Count) {
-        return agv(_Count, 0);
+        return NewStrings(_Count, 0);
     }
 
     internal static unsafe std.ce* Allocate(std.dl* self, uint _Count, void* hint) {
-        return agv(_Count, 0);
+        return NewStrings(_Count, 0);
     }
 
     /// <summary>
@@ -1643,7 +1643,7 @@ internal partial class Module1 {
                 *(int*)((nint)_Ptr + (nint)20) = 15;
                 *(int*)((nint)_Ptr + (nint)16) = 0;
                 *(System.SByte*)_Ptr = 0;
-                aem(_Ptr, _Val, 0u, unchecked((uint)-1));
+                AssignString(_Ptr, _Val, 0u, unchecked((uint)-1));
             }
             constructed = true;
         } finally {
@@ -1706,7 +1706,7 @@ internal partial class Module1 {
         *(int*)self = 0;
         *(int*)((nint)self + (nint)4) = 0;
         *(int*)((nint)self + (nint)8) = 0;
-        adl(self, _Count);
+        VectorAppendEmpty(self, _Count);
         return self;
     }
 
@@ -1714,7 +1714,7 @@ internal partial class Module1 {
         *(int*)self = 0;
         *(int*)((nint)self + (nint)4) = 0;
         *(int*)((nint)self + (nint)8) = 0;
-        acr(self, _Count, _Val);
+        VectorAppendCopies(self, _Count, _Val);
         return self;
     }
 
@@ -1722,7 +1722,7 @@ internal partial class Module1 {
         *(int*)self = 0;
         *(int*)((nint)self + (nint)4) = 0;
         *(int*)((nint)self + (nint)8) = 0;
-        acr(self, _Count, _Val);
+        VectorAppendCopies(self, _Count, _Val);
         return self;
     }
 
@@ -1791,7 +1791,7 @@ internal partial class Module1 {
             // The vector is full when the end equals the capacity end, so it is grown by at least
             // one.
             if ((int)last == *(int*)((nint)self + (nint)8)) {
-                aef(self, 1u);
+                VectorMakeRoom(self, 1u);
             }
             // The source is rebuilt from the possibly new buffer using the saved index.
             std.ce* source = (std.ce*)(index * 28 + *(int*)self);
@@ -1813,7 +1813,7 @@ internal partial class Module1 {
             *(int*)((nint)self + (nint)4) = *(int*)((nint)self + (nint)4) + 28;
         } else {
             if ((int)last == *(int*)((nint)self + (nint)8)) {
-                aef(self, 1u);
+                VectorMakeRoom(self, 1u);
             }
             target = (std.ce*)*(int*)((nint)self + (nint)4);
             bool constructed = false;
@@ -1934,7 +1934,7 @@ internal partial class Module1 {
         if (inside) {
             nint index = ((nint)_Val - *(int*)self) / 28;
             if ((int)last == *(int*)((nint)self + (nint)8)) {
-                aef(self, 1u);
+                VectorMakeRoom(self, 1u);
             }
             std.ce* source = (std.ce*)(index * 28 + *(int*)self);
             target = (std.ce*)*(int*)((nint)self + (nint)4);
@@ -1944,7 +1944,7 @@ internal partial class Module1 {
                     *(int*)((nint)target + (nint)20) = 15;
                     *(int*)((nint)target + (nint)16) = 0;
                     *(System.SByte*)target = 0;
-                    aem(target, source, 0u, unchecked((uint)-1));
+                    AssignString(target, source, 0u, unchecked((uint)-1));
                 }
                 constructed = true;
             } finally {
@@ -1955,7 +1955,7 @@ internal partial class Module1 {
             *(int*)((nint)self + (nint)4) = *(int*)((nint)self + (nint)4) + 28;
         } else {
             if ((int)last == *(int*)((nint)self + (nint)8)) {
-                aef(self, 1u);
+                VectorMakeRoom(self, 1u);
             }
             target = (std.ce*)*(int*)((nint)self + (nint)4);
             bool constructed = false;
@@ -1964,7 +1964,7 @@ internal partial class Module1 {
                     *(int*)((nint)target + (nint)20) = 15;
                     *(int*)((nint)target + (nint)16) = 0;
                     *(System.SByte*)target = 0;
-                    aem(target, _Val, 0u, unchecked((uint)-1));
+                    AssignString(target, _Val, 0u, unchecked((uint)-1));
                 }
                 constructed = true;
             } finally {
@@ -1977,11 +1977,11 @@ internal partial class Module1 {
     }
 
     internal static unsafe void VectorAssign(std.dn* self, uint _Count, std.ce* _Val) {
-        aea(self, _Count, _Val);
+        VectorAssignCopies(self, _Count, _Val);
     }
 
     internal static unsafe void VectorInsert(std.dn* self, std.bg _Where, uint _Count, std.ce* _Val) {
-        aeh(self, _Where, _Count, _Val);
+        VectorInsertCopies(self, _Where, _Count, _Val);
     }
 
     /// <summary>
@@ -2083,7 +2083,7 @@ internal partial class Module1 {
     internal static unsafe std.ce* VectorFill(std.dn* self, std.ce* _Ptr, uint _Count, std.ce* _Pval) {
         // Offset 12 holds the allocator. The return value points just past the last filled
         // element.
-        aij(_Ptr, _Count, _Pval, (std.dl*)((nint)self + (nint)12), 0, default(std._Nonscalar_ptr_iterator_tag));
+        UninitializedFillCount(_Ptr, _Count, _Pval, (std.dl*)((nint)self + (nint)12), 0, default(std._Nonscalar_ptr_iterator_tag));
         return (std.ce*)((int)(_Count * sizeof(std.ce)) + (nint)_Ptr);
     }
 
@@ -2094,7 +2094,7 @@ internal partial class Module1 {
         *(int*)((nint)self + (nint)20) = 15;
         *(int*)((nint)self + (nint)16) = 0;
         *(System.SByte*)self = 0;
-        aem(self, _Right, 0u, unchecked((uint)-1));
+        AssignString(self, _Right, 0u, unchecked((uint)-1));
         return self;
     }
 
@@ -2134,7 +2134,7 @@ internal partial class Module1 {
             } while (*_Ptr1 != 0);
         }
         int _Count = (int)(_Ptr1 - _Ptr);
-        return aem(self, _Ptr, (uint)_Count);
+        return AssignString(self, _Ptr, (uint)_Count);
     }
 
     internal static unsafe std.dw* ConstructStringValue(std.dw* self, std.dr* _Al) {
@@ -2205,7 +2205,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe std.ce* AssignString(std.ce* self, std.ce* _Right) {
-        return aem(self, _Right, 0u, unchecked((uint)-1));
+        return AssignString(self, _Right, 0u, unchecked((uint)-1));
     }
 
     internal static unsafe std.dr* StringAllocator(std.ce* self, std.dr* result) {
@@ -2263,7 +2263,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe std.ce* CopyAssignString(std.ce* self, std.ce* _Right) {
-        return aem(self, _Right, 0u, unchecked((uint)-1));
+        return AssignString(self, _Right, 0u, unchecked((uint)-1));
     }
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool StringInside(std.ce* self, System.SByte* _Ptr) {
@@ -2298,7 +2298,7 @@ internal partial class Module1 {
 
     internal static unsafe char* AllocateWideChars(std.dt* self, uint _Count) {
         // Allocates _Count wide characters through the char allocation routine.
-        return ((char*)ahu(_Count, 0));
+        return ((char*)NewWideChars(_Count, 0));
     }
 
     internal static unsafe uint WideCharAllocatorMaxSize(std.dt* self) {
@@ -2368,7 +2368,7 @@ internal partial class Module1 {
                 *(int*)((nint)_Ptr + (nint)20) = 15;
                 *(int*)((nint)_Ptr + (nint)16) = 0;
                 *(System.SByte*)_Ptr = 0;
-                aem(_Ptr, _Val, 0u, unchecked((uint)-1));
+                AssignString(_Ptr, _Val, 0u, unchecked((uint)-1));
             }
             constructed = true;
         } finally {
@@ -2392,7 +2392,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe std.ce* VectorCopyRange(std.dn* self, std.bg _First, std.bg _Last, std.ce* _Ptr) {
-        return aim(_First, _Last, _Ptr, (std.dl*)((nint)self + (nint)12), default(std._Nonscalar_ptr_iterator_tag));
+        return UninitializedCopy(_First, _Last, _Ptr, (std.dl*)((nint)self + (nint)12), default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe std.dn* MoveVector(std.dn* _Arg) {
@@ -2430,7 +2430,7 @@ internal partial class Module1 {
         _First1 = _First;
         if ((_First != _Last)) {
             do {
-                aem(_Dest1, _First1, 0u, unchecked((uint)-1));
+                AssignString(_Dest1, _First1, 0u, unchecked((uint)-1));
                 _Dest1 = (_Dest1 + 1);
                 _First1 = (_First1 + 1);
             } while (_First1 != _Last);
@@ -2439,15 +2439,15 @@ internal partial class Module1 {
     }
 
     internal static unsafe std.ce* VectorMoveRange(std.dn* self, std.ce* _First, std.ce* _Last, std.ce* _Ptr) {
-        return ain(_First, _Last, _Ptr, (std.dl*)((nint)self + (nint)12), default(std._Nonscalar_ptr_iterator_tag));
+        return UninitializedMove(_First, _Last, _Ptr, (std.dl*)((nint)self + (nint)12), default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe std.ce* VectorCopyPointers(std.dn* self, std.ce* _First, std.ce* _Last, std.ce* _Ptr) {
-        return aio(_First, _Last, _Ptr, (std.dl*)((nint)self + (nint)12), 0, default(std._Nonscalar_ptr_iterator_tag));
+        return UninitializedCopyPointers(_First, _Last, _Ptr, (std.dl*)((nint)self + (nint)12), 0, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe void UninitializedFill(std.ce* _First, uint _Count, std.ce* _Pval, std.dl* _Al) {
-        aid(_First, _Count, _Pval, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
+        UninitializedFill(_First, _Count, _Pval, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe void ConstructCopied(std.dl* _Alval, std.ce* _Pdest, std.ce* _Src) {
@@ -2457,7 +2457,7 @@ internal partial class Module1 {
                 *(int*)((nint)_Pdest + (nint)20) = 15;
                 *(int*)((nint)_Pdest + (nint)16) = 0;
                 *(System.SByte*)_Pdest = 0;
-                aem(_Pdest, _Src, 0u, unchecked((uint)-1));
+                AssignString(_Pdest, _Src, 0u, unchecked((uint)-1));
             }
             constructed = true;
         } finally {
@@ -2474,7 +2474,7 @@ internal partial class Module1 {
                 *(int*)((nint)_Pdest + (nint)20) = 15;
                 *(int*)((nint)_Pdest + (nint)16) = 0;
                 *(System.SByte*)_Pdest = 0;
-                aem(_Pdest, _Src, 0u, unchecked((uint)-1));
+                AssignString(_Pdest, _Src, 0u, unchecked((uint)-1));
             }
             constructed = true;
         } finally {
@@ -2540,7 +2540,7 @@ internal partial class Module1 {
         std.ce* _First1 = _First;
         if ((_First != _Last)) {
             do {
-                aem(_First1, _Val, 0u, unchecked((uint)-1));
+                AssignString(_First1, _Val, 0u, unchecked((uint)-1));
                 _First1 = (_First1 + 1);
             } while (_First1 != _Last);
         }
@@ -2553,14 +2553,14 @@ internal partial class Module1 {
             do {
                 _Last1 = (_Last1 - 1);
                 _Dest1 = (_Dest1 - 1);
-                aem(_Dest1, _Last1, 0u, unchecked((uint)-1));
+                AssignString(_Dest1, _Last1, 0u, unchecked((uint)-1));
             } while (_Last1 != _First);
         }
         return _Dest1;
     }
 
     internal static unsafe void UninitializedFillCount(std.ce* _First, uint _Count, std.ce* _Pval, std.dl* _Al) {
-        aij(_First, _Count, _Pval, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
+        UninitializedFillCount(_First, _Count, _Pval, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool CharAllocatorsUnequal(std.dr* _Left, std.dr* _Right) {
@@ -2589,7 +2589,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe std.ce* UninitializedCopy(std.bg _First, std.bg _Last, std.ce* _Dest, std.dl* _Al) {
-        return aim(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
+        return UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.ce* first, std.ce* second) {
@@ -2599,7 +2599,7 @@ internal partial class Module1 {
     internal static unsafe std.ce* CopyRange(std.ce* _First, std.ce* _Last, std.ce* _Dest, std._Nonscalar_ptr_iterator_tag category) {
         if ((_First != _Last)) {
             do {
-                aem(_Dest, _First, 0u, unchecked((uint)-1));
+                AssignString(_Dest, _First, 0u, unchecked((uint)-1));
                 _Dest = (_Dest + 1);
                 _First = (_First + 1);
             } while (_First != _Last);
@@ -2608,11 +2608,11 @@ internal partial class Module1 {
     }
 
     internal static unsafe std.ce* UninitializedMove(std.ce* _First, std.ce* _Last, std.ce* _Dest, std.dl* _Al) {
-        return ain(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
+        return UninitializedMove(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe std.ce* UninitializedCopyPointers(std.ce* _First, std.ce* _Last, std.ce* _Dest, std.dl* _Al) {
-        return aio(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
+        return UninitializedCopyPointers(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe std.ce* NullString(std.ce* value) {
@@ -2630,7 +2630,7 @@ internal partial class Module1 {
                 *(int*)((nint)_Ptr + (nint)20) = 15;
                 *(int*)((nint)_Ptr + (nint)16) = 0;
                 *(System.SByte*)_Ptr = 0;
-                aem(_Ptr, _Val, 0u, unchecked((uint)-1));
+                AssignString(_Ptr, _Val, 0u, unchecked((uint)-1));
             }
             constructed = true;
         } finally {
@@ -2677,7 +2677,7 @@ internal partial class Module1 {
         std.ce* _First1 = _First;
         if ((_First != _Last)) {
             do {
-                aem(_First1, _Val, 0u, unchecked((uint)-1));
+                AssignString(_First1, _Val, 0u, unchecked((uint)-1));
                 _First1 = (_First1 + 1);
             } while (_First1 != _Last);
         }
@@ -2688,7 +2688,7 @@ internal partial class Module1 {
             do {
                 _Last = (_Last - 1);
                 _Dest = (_Dest - 1);
-                aem(_Dest, _Last, 0u, unchecked((uint)-1));
+                AssignString(_Dest, _Last, 0u, unchecked((uint)-1));
             } while (_Last != _First);
         }
         return _Dest;

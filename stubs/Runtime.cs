@@ -1,6 +1,7 @@
-// C++/CLI runtime and standard-library stand-in: the types and members that Module1.cs calls by their
-// generated names (namespaces std and f, gy, _iobuf, ... and aem, aef, KeepLockObject, RunLoadStages, defaultDomainInitialized, ...), written from
-// their callers in Module1.cs. Strings and vectors keep the 32-bit layout those callers read and write.
+// C++/CLI runtime and standard-library stand-in: the types Module1.cs uses by their generated names
+// (namespaces std and f, gy, _iobuf, ...) and the string, vector, lock and start-up members it calls,
+// written from their callers in Module1.cs. Strings and vectors keep the 32-bit layout those callers
+// read and write.
 namespace std {
     internal struct _Container_base0 {
     }
@@ -197,16 +198,16 @@ internal partial class Module1 {
     /// <summary>
     /// Assigns count characters of right from pos (count -1: to the end).
     /// </summary>
-    internal static unsafe std.ce* aem(std.ce* self, std.ce* right, uint pos, uint count) {
+    internal static unsafe std.ce* AssignString(std.ce* self, std.ce* right, uint pos, uint count) {
         uint size = StringSize(right);
         pos = System.Math.Min(pos, size);
-        return aem(self, StringBuffer(right) + pos, System.Math.Min(count, size - pos));
+        return AssignString(self, StringBuffer(right) + pos, System.Math.Min(count, size - pos));
     }
 
     /// <summary>
     /// Assigns count characters from ptr, which may point into self; grows the buffer when it is short.
     /// </summary>
-    internal static unsafe std.ce* aem(std.ce* self, System.SByte* ptr, uint count) {
+    internal static unsafe std.ce* AssignString(std.ce* self, System.SByte* ptr, uint count) {
         if (count > *(uint*)((nint)self + (nint)20)) {
             System.SByte* buffer = (System.SByte*)@new(count + 1);
             memmove(buffer, ptr, count);
@@ -223,13 +224,13 @@ internal partial class Module1 {
         return self;
     }
 
-    internal static unsafe std.co* aes(std.co* self, std.co* right, uint pos, uint count) {
+    internal static unsafe std.co* AssignWideString(std.co* self, std.co* right, uint pos, uint count) {
         uint size = WideStringSize(right);
         pos = System.Math.Min(pos, size);
         count = System.Math.Min(count, size - pos);
         char* source = (7u < *(uint*)((nint)right + (nint)20) ? (char*)*(int*)right : (char*)right) + pos;
         if (count > *(uint*)((nint)self + (nint)20)) {
-            char* buffer = (char*)ahu(count + 1, 0);
+            char* buffer = (char*)NewWideChars(count + 1, 0);
             wmemmove(buffer, source, count);
             if (7u < *(uint*)((nint)self + (nint)20)) {
                 delete((void*)*(int*)self);
@@ -243,41 +244,41 @@ internal partial class Module1 {
         return self;
     }
 
-    internal static unsafe std.ce* agv(uint count, int hint) {
+    internal static unsafe std.ce* NewStrings(uint count, int hint) {
         return (std.ce*)@new(count * (uint)sizeof(std.ce));
     }
 
-    internal static unsafe char* ahu(uint count, int hint) {
+    internal static unsafe char* NewWideChars(uint count, int hint) {
         return (char*)@new(count * 2);
     }
 
-    internal static unsafe void adl(std.dn* self, uint n) {
+    internal static unsafe void VectorAppendEmpty(std.dn* self, uint n) {
         std.ce empty;
         ConstructString(&empty);
-        acr(self, n, &empty);
+        VectorAppendCopies(self, n, &empty);
     }
 
-    internal static unsafe void acr(std.dn* self, uint n, std.ce* v) {
-        aef(self, n);
-        *(int*)((nint)self + (nint)4) = (int)aij((std.ce*)*(int*)((nint)self + (nint)4), n, v, (std.dl*)((nint)self + (nint)12), 0, default(std._Nonscalar_ptr_iterator_tag));
+    internal static unsafe void VectorAppendCopies(std.dn* self, uint n, std.ce* v) {
+        VectorMakeRoom(self, n);
+        *(int*)((nint)self + (nint)4) = (int)UninitializedFillCount((std.ce*)*(int*)((nint)self + (nint)4), n, v, (std.dl*)((nint)self + (nint)12), 0, default(std._Nonscalar_ptr_iterator_tag));
     }
 
-    internal static unsafe void aea(std.dn* self, uint n, std.ce* v) {
+    internal static unsafe void VectorAssignCopies(std.dn* self, uint n, std.ce* v) {
         std.ce copy;
         ConstructString(&copy, v);
         VectorTidy(self);
-        acr(self, n, &copy);
+        VectorAppendCopies(self, n, &copy);
         DestroyString(&copy);
     }
 
     /// <summary>
     /// Inserts n copies of v before where: the tail moves up by n, then the gap is filled.
     /// </summary>
-    internal static unsafe void aeh(std.dn* self, std.bg where, uint n, std.ce* v) {
+    internal static unsafe void VectorInsertCopies(std.dn* self, std.bg where, uint n, std.ce* v) {
         std.ce copy;
         ConstructString(&copy, v);
         uint index = (uint)(((nint)where._Ptr - *(int*)self) / sizeof(std.ce));
-        aef(self, n);
+        VectorMakeRoom(self, n);
         std.ce* first = (std.ce*)*(int*)self;
         uint size = VectorSize(self);
         for (uint k = size; k > index; k--) {
@@ -285,7 +286,7 @@ internal partial class Module1 {
         }
         for (uint k = 0; k < n; k++) {
             if (index + k < size) {
-                aem(first + index + k, &copy, 0u, unchecked((uint)-1));
+                AssignString(first + index + k, &copy, 0u, unchecked((uint)-1));
             } else {
                 ConstructAt(first + index + k, &copy);
             }
@@ -297,14 +298,14 @@ internal partial class Module1 {
     /// <summary>
     /// Makes room for n more strings, moving the elements to a larger block when the vector is short.
     /// </summary>
-    internal static unsafe void aef(std.dn* self, uint n) {
+    internal static unsafe void VectorMakeRoom(std.dn* self, uint n) {
         uint size = VectorSize(self);
         if (VectorCapacity(self) - size >= n) {
             return;
         }
         uint capacity = VectorGrowTo(self, size + n);
-        std.ce* buffer = agv(capacity, 0);
-        ain((std.ce*)*(int*)self, (std.ce*)*(int*)((nint)self + (nint)4), buffer, null, default(std._Nonscalar_ptr_iterator_tag));
+        std.ce* buffer = NewStrings(capacity, 0);
+        UninitializedMove((std.ce*)*(int*)self, (std.ce*)*(int*)((nint)self + (nint)4), buffer, null, default(std._Nonscalar_ptr_iterator_tag));
         if (*(int*)self != 0) {
             delete((void*)*(int*)self);
         }
@@ -313,29 +314,29 @@ internal partial class Module1 {
         *(int*)((nint)self + (nint)8) = (int)(buffer + capacity);
     }
 
-    internal static unsafe std.ce* aij(std.ce* first, uint n, std.ce* v, std.dl* al, int unused, std._Nonscalar_ptr_iterator_tag tag) {
+    internal static unsafe std.ce* UninitializedFillCount(std.ce* first, uint n, std.ce* v, std.dl* al, int unused, std._Nonscalar_ptr_iterator_tag tag) {
         for (uint k = 0; k < n; k++) {
             ConstructAt(first + k, v);
         }
         return first + n;
     }
 
-    internal static unsafe std.ce* aid(std.ce* first, uint n, std.ce* v, std.dl* al, int unused, std._Nonscalar_ptr_iterator_tag tag) {
-        return aij(first, n, v, al, unused, tag);
+    internal static unsafe std.ce* UninitializedFill(std.ce* first, uint n, std.ce* v, std.dl* al, int unused, std._Nonscalar_ptr_iterator_tag tag) {
+        return UninitializedFillCount(first, n, v, al, unused, tag);
     }
 
-    internal static unsafe std.ce* aio(std.ce* first, std.ce* last, std.ce* dest, std.dl* al, int unused, std._Nonscalar_ptr_iterator_tag tag) {
+    internal static unsafe std.ce* UninitializedCopyPointers(std.ce* first, std.ce* last, std.ce* dest, std.dl* al, int unused, std._Nonscalar_ptr_iterator_tag tag) {
         for (; first != last; first++, dest++) {
             ConstructAt(dest, first);
         }
         return dest;
     }
 
-    internal static unsafe std.ce* aim(std.bg first, std.bg last, std.ce* dest, std.dl* al, std._Nonscalar_ptr_iterator_tag tag) {
-        return aio((std.ce*)first._Ptr, (std.ce*)last._Ptr, dest, al, 0, tag);
+    internal static unsafe std.ce* UninitializedCopy(std.bg first, std.bg last, std.ce* dest, std.dl* al, std._Nonscalar_ptr_iterator_tag tag) {
+        return UninitializedCopyPointers((std.ce*)first._Ptr, (std.ce*)last._Ptr, dest, al, 0, tag);
     }
 
-    internal static unsafe std.ce* ain(std.ce* first, std.ce* last, std.ce* dest, std.dl* al, std._Nonscalar_ptr_iterator_tag tag) {
+    internal static unsafe std.ce* UninitializedMove(std.ce* first, std.ce* last, std.ce* dest, std.dl* al, std._Nonscalar_ptr_iterator_tag tag) {
         for (; first != last; first++, dest++) {
             ConstructMoved(al, dest, first);
         }
