@@ -16,7 +16,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe float* viewRotate;
     internal static float zoom;
-    internal static unsafe e.ed* messageText;
+    internal static unsafe TextBuffer* messageText;
     internal static readonly GlutIntCallback controlCallback = control_cb;
     internal static readonly GlutIntCallback messageCallback = ProcessMessage;
     internal static GLUI_CB domeCallback;
@@ -134,7 +134,7 @@ internal partial class Module1 {
 
         ConstructColumn(New<GLUI_Column>(), (GLUI_Node*)glui, 1);
         panel = (GLUI_Node*)ConstructPanel(New<GLUI_Panel>(), (GLUI_Node*)glui, CString("File"), 1);
-        fileName = New<e.ed>();
+        fileName = New<TextBuffer>();
         CopyText(fileName, CString(""));
         // GLUI_EDITTEXT_TEXT
         SetControlWidth((GLUI_Control*)ConstructEditText(New<GLUI_EditText>(), panel, CString("Name"), 3, fileName, DomeId, none), 180);
@@ -146,7 +146,7 @@ internal partial class Module1 {
         // GLUI_ALIGN_CENTER
         SetControlAlignment((GLUI_Control*)quit, 1);
 
-        messageText = New<e.ed>();
+        messageText = New<TextBuffer>();
         CopyText(messageText, CString(""));
         glMessage = CreateGluiWindow(GLUI_Master, CString("Message"), 0, 300, 300);
         ConstructStaticText(New<GLUI_StaticText>(), (GLUI_Node*)glMessage, (System.SByte*)messageText);

@@ -2342,13 +2342,13 @@ internal partial class Module1 {
         return result;
     }
 
-    internal static unsafe int CopyText(e.ed* _Dest, System.SByte* _Source) {
+    internal static unsafe int CopyText(TextBuffer* _Dest, System.SByte* _Source) {
         // The destination is assumed to hold 400 bytes. strcpy_s fails instead of writing past
         // that.
         return strcpy_s(((System.SByte*) _Dest), 400u, _Source);
     }
 
-    internal static unsafe int AppendText(e.ed* _Dest, System.SByte* _Source) {
+    internal static unsafe int AppendText(TextBuffer* _Dest, System.SByte* _Source) {
         // Appends within the same 400-byte limit.
         return strcat_s(((System.SByte*) _Dest), 400u, _Source);
     }

@@ -3,7 +3,7 @@
 internal partial class Module1 {
     internal const int SaveId = 5;
     internal const int LoadId = 6;
-    internal static unsafe e.ed* fileName;
+    internal static unsafe TextBuffer* fileName;
     internal static unsafe GLUI_FileBrowser* browser;
     internal static unsafe System.SByte* writeMode = CString("w");
     internal static unsafe System.SByte* readMode = CString("r");
@@ -67,7 +67,7 @@ internal partial class Module1 {
             Tell("Give a Name to save the dome under.", null);
             return;
         }
-        e.ed path;
+        TextBuffer path;
         CopyText(&path, CString("./"));
         AppendText(&path, (System.SByte*)fileName);
         _iobuf* file;

@@ -6,8 +6,6 @@ internal struct GLpoint {
     internal float z;
 }
 
-namespace e {
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 400)]
-    internal struct ed {
-    }
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 400)]
+internal struct TextBuffer {
 }
