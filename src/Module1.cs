@@ -2834,13 +2834,13 @@ internal partial class Module1 {
     }
     [System.Security.SecurityCritical()]
     internal static unsafe void InitializeDefaultAppDomain(f.LanguageSupport* self) {
-        SetHandleTarget(((gy*) self), "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        SetHandleTarget(((gcroot*) self), "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         StartDefaultDomain();
     }
     [System.Security.SecurityCritical()]
     [System.Diagnostics.DebuggerStepThrough()]
     internal static unsafe void RegisterUnloadEvents(f.LanguageSupport* self) {
-        SetHandleTarget(((gy*) self), "The C++ module failed to load during registration for the unload events.\n");
+        SetHandleTarget(((gcroot*) self), "The C++ module failed to load during registration for the unload events.\n");
         System.EventHandler on_domain_unload = new System.EventHandler(DomainUnload);
         f.ModuleUninitializer._ModuleUninitializer.AddHandler(on_domain_unload);
     }
@@ -2894,12 +2894,12 @@ internal partial class Module1 {
     }
     [System.Security.SecurityCritical()]
     internal static unsafe f.LanguageSupport* ConstructLanguageSupport(f.LanguageSupport* self) {
-        AllocateHandle(((gy*) self));
+        AllocateHandle(((gcroot*) self));
         return self;
     }
     [System.Security.SecurityCritical()]
     internal static unsafe void DestroyLanguageSupport(f.LanguageSupport* self) {
-        FreeHandle(((gy*) self));
+        FreeHandle(((gcroot*) self));
     }
     [System.Security.SecurityCritical()]
     [System.Runtime.ConstrainedExecution.ReliabilityContractAttribute(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
@@ -2910,7 +2910,7 @@ internal partial class Module1 {
         try {
             // The message held in the handle is updated before each stage, so a failure reports
             // which stage was running.
-            SetHandleTarget(((gy*) self), "The C++ module failed to load.\n");
+            SetHandleTarget(((gcroot*) self), "The C++ module failed to load.\n");
             System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
             // The increment sits in a finally block inside a constrained region. A thread abort
             // therefore cannot leave the count raised without the flag set, and the cleanup path
@@ -2927,12 +2927,12 @@ internal partial class Module1 {
             if ((incremented_thread_count)) {
                 CleanupAfterFailure(self, ex);
             }
-            throw new f.ModuleLoadException(GetHandleTarget(((gy*) self)), ex);
+            throw new f.ModuleLoadException(GetHandleTarget(((gcroot*) self)), ex);
         }
     }
     [System.Security.SecuritySafeCritical()]
     [System.Diagnostics.DebuggerStepThrough()]
-    internal static unsafe gy* AllocateHandle(gy* self) {
+    internal static unsafe gcroot* AllocateHandle(gcroot* self) {
         // A GCHandle with no target is stored as a 32-bit value in the first word of the object.
         // Later calls put the current error message into it.
         System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
@@ -2941,7 +2941,7 @@ internal partial class Module1 {
     }
     [System.Security.SecurityCritical()]
     [System.Diagnostics.DebuggerStepThrough()]
-    internal static unsafe void FreeHandle(gy* self) {
+    internal static unsafe void FreeHandle(gcroot* self) {
         System.IntPtr pointer = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
         // The handle must be freed exactly once. Its slot is zeroed afterwards, so a stale handle
@@ -2951,14 +2951,14 @@ internal partial class Module1 {
     }
     [System.Security.SecurityCritical()]
     [System.Diagnostics.DebuggerStepThrough()]
-    internal static unsafe gy* SetHandleTarget(gy* self, string t) {
+    internal static unsafe gcroot* SetHandleTarget(gcroot* self, string t) {
         System.IntPtr pointer = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
         handle.Target = t;
         return self;
     }
     [System.Security.SecuritySafeCritical()]
-    internal static unsafe string GetHandleTarget(gy* self) {
+    internal static unsafe string GetHandleTarget(gcroot* self) {
         System.IntPtr pointer = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
         return ((string) handle.Target);

@@ -1,7 +1,7 @@
-// C++/CLI runtime and standard-library stand-in: the types Module1.cs uses by their generated names
-// (namespaces std and f, gy, _iobuf, ...) and the string, vector, lock and start-up members it calls,
-// written from their callers in Module1.cs. Strings and vectors keep the 32-bit layout those callers
-// read and write.
+// C++/CLI runtime and standard-library stand-in: the types Module1.cs uses (namespaces std and f,
+// whose names are generated ones, gcroot, _iobuf, ...) and the string, vector, lock and start-up
+// members it calls, written from their callers in Module1.cs. Strings and vectors keep the 32-bit
+// layout those callers read and write.
 namespace std {
     internal struct _Container_base0 {
     }
@@ -116,7 +116,7 @@ namespace f {
     /// Starts with the handle word that holds the message of the load stage being run.
     /// </summary>
     internal struct LanguageSupport {
-        internal gy handle;
+        internal gcroot handle;
     }
 
     internal class ModuleLoadException : System.Exception {
@@ -153,7 +153,7 @@ namespace f {
 /// <summary>
 /// A GCHandle kept in one 32-bit word.
 /// </summary>
-internal struct gy {
+internal struct gcroot {
     internal int handle;
 }
 
